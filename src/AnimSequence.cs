@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class AnimSequence : MonoBehaviour {
+	public GameObject EnableNextItem;
+	// Use this for initialization
+	void Awake()
+	{
+
+	}
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	 {
+		 
+	 }
+
+	  void ActiveNextItem()
+	 {
+	 	// Only an assigned EnableNextItem has its BoxCollider2D switched on, which makes it
+	 	// tappable.
+	 	if(EnableNextItem)
+	 	{
+	 		BoxCollider2D bc = new BoxCollider2D();
+	 		bc = EnableNextItem.GetComponent<BoxCollider2D>();
+	 		bc.enabled = true;
+	 		
+	 	}
+	 	else
+	 	{
+	 		BoxCollider2D bc1 = new BoxCollider2D();
+	 		bc1 = EnableNextItem.GetComponent<BoxCollider2D>();
+	 		bc1.enabled = false;
+	 	}
+	 }
+}

@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class ClickTriger : MonoBehaviour
+{
+    Animator animator;
+    void Awake()
+    {
+        animator = GetComponent<Animator>();
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+#if !UNITY_EDITOR
+if (Input.touchCount > 0 )
+        {
+        if (Input.GetTouch(0).phase == TouchPhase.Began)
+        {
+                Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
+                Vector2 touchPos = new Vector2(wp.x, wp.y);
+                if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos))
+                {
+                    animator.SetTrigger("ClickMe");
+
+                    if (AppController.isButtonVolume)
+                    {
+                         SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                    }
+
+                    GetComponent<Collider2D>().enabled= false;
+
+                }
+        }
+        }
+#else
+        if (Input.GetButtonDown("Fire1"))
+        {
+            Vector2 touchPos = new Vector2(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y);
+            if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos))
+            {
+                animator.SetTrigger("ClickMe");
+
+                if (AppController.isButtonVolume)
+                    SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                GetComponent<Collider2D>().enabled = false;
+            }
+        }
+
+#endif
+    }
+
+    void SoundPlay()
+    {
+        GetComponent<AudioSource>().Play();
+    }
+}

@@ -3,14 +3,15 @@ using UnityEngine;
 public class SoundPoolInit : MonoBehaviour 
 {
 	/// <summary>
-	/// These fields are declared but never set in this class.
+	/// activity is the game's Android activity, whose Java side plays pooled sound N; the other
+	/// two fields are unused.
 	/// </summary>
 	AndroidJavaObject testobj;
 	AndroidJavaObject playerActivityContext;
 	public static AndroidJavaObject activity;
 	void Start () 
 	{
-	
+		activity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
 	}
 	
 	

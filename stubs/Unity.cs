@@ -150,6 +150,7 @@ namespace UnityEngine
             quit = false;
             frameCount = 0;
             pendingScene = -1;
+            GUI.EndFrame();
             PlayerPrefs.Open(null);
             Screen.width = 1280;
             Screen.height = 720;
@@ -205,10 +206,6 @@ namespace UnityEngine
                     component.destroyed = true;
                 }
                 Engine.objects.Remove(gameObject);
-            }
-            else
-            {
-                ((Component)obj).gameObject.components.Remove((Component)obj);
             }
             obj.destroyed = true;
         }
@@ -423,10 +420,10 @@ namespace UnityEngine
         }
     }
 
-    // One screen pixel is one world unit.
+    // One screen pixel is one world unit; the aspect is the screen's until set.
     public class Camera : Behaviour
     {
-        float ratio = 1.7777778f;
+        float ratio;
 
         public static Camera main
         {
@@ -435,7 +432,7 @@ namespace UnityEngine
 
         public float aspect
         {
-            get { return ratio; }
+            get { return ratio > 0f ? ratio : (float)Screen.width / Screen.height; }
             set
             {
                 ratio = value;

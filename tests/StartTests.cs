@@ -16,6 +16,7 @@ public class StartTests : GameTest
     [Fact]
     public void ScreenNeverSleepsAndIsLandscapeAtSixteenByNine()
     {
+        Screen.height = 1024;
         Begin(0);
         Assert.Equal(-1, Screen.sleepTimeout);
         Assert.Equal(1.7777778f, Camera.main.aspect);

@@ -48,7 +48,7 @@ public abstract class GameTest
 
     protected string Printed
     {
-        get { return output.ToString(); }
+        get { return output.ToString().Replace("\r", ""); }
     }
 
     protected int Count(string line)

@@ -102,7 +102,7 @@ public class MenuTests : GameTest
     {
         Begin(3);
         Scenes.Back();
-        Assert.Contains("ad shown MainMenu\nscene 1 loaded", Printed.Replace("\r", ""));
+        Assert.Contains("ad shown MainMenu\nscene 1 loaded", Printed);
     }
 
     [Fact]

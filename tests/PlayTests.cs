@@ -134,7 +134,7 @@ public class PlayTests : GameTest
         Assert.True(Find("ChoppedCarrot").activeSelf);
         Assert.Contains("Knife: play Chop", Printed);
         Scenes.Tap("Stove");
-        Assert.Contains("Stove: play Fire\nStove: event ActiveItem\nPan: trigger Drop", Printed.Replace("\r", ""));
+        Assert.Contains("Stove: play Fire\nStove: event ActiveItem\nPan: trigger Drop", Printed);
         Scenes.Tap("Cutter");
         Assert.Contains("Cutter: play Slice", Printed);
     }
@@ -144,7 +144,7 @@ public class PlayTests : GameTest
     {
         Begin(3);
         Scenes.Tap("Next");
-        Assert.Contains("ad shown GameLoopEnd\nscene 4 loaded", Printed.Replace("\r", ""));
+        Assert.Contains("ad shown GameLoopEnd\nscene 4 loaded", Printed);
         Scenes.Tap("Back");
         Assert.Contains("scene 3 loaded", Printed);
         Load(14);
@@ -158,7 +158,7 @@ public class PlayTests : GameTest
     {
         Begin(2);
         Scenes.Tap("Back");
-        Assert.Contains("ad shown MainMenu\nscene 1 loaded", Printed.Replace("\r", ""));
+        Assert.Contains("ad shown MainMenu\nscene 1 loaded", Printed);
         Load(14);
         Scenes.Tap("Home");
         Assert.Equal(2, Count("ad shown MainMenu"));
@@ -175,7 +175,7 @@ public class PlayTests : GameTest
         Scenes.Tap("Deliver");
         Assert.Equal(2, AppController.gamePlayed);
         Assert.Contains("GamePlayed=2", File.ReadAllText(file));
-        Assert.Contains("ad shown GameLoopEnd\nscene 14 loaded", Printed.Replace("\r", ""));
+        Assert.Contains("ad shown GameLoopEnd\nscene 14 loaded", Printed);
         Assert.True(AppController.chartBoostMainMenu);
         File.Delete(file);
     }

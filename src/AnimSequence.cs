@@ -20,7 +20,7 @@ public class AnimSequence : MonoBehaviour {
 	  void ActiveNextItem()
 	 {
 	 	// Only an assigned EnableNextItem has its BoxCollider2D switched on, which makes it
-	 	// tappable.
+	 	// tappable; without one, this item's own stays switched off.
 	 	if(EnableNextItem)
 	 	{
 	 		BoxCollider2D bc = new BoxCollider2D();
@@ -31,7 +31,7 @@ public class AnimSequence : MonoBehaviour {
 	 	else
 	 	{
 	 		BoxCollider2D bc1 = new BoxCollider2D();
-	 		bc1 = EnableNextItem.GetComponent<BoxCollider2D>();
+	 		bc1 = GetComponent<BoxCollider2D>();
 	 		bc1.enabled = false;
 	 	}
 	 }

@@ -32,7 +32,10 @@ if (Input.touchCount > 0)
         if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator2)
         {
                  animator2.SetTrigger("chopClick");
-                 SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                 if (AppController.isButtonVolume)
+                 {
+                     SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                 }
                  GetComponent<Collider2D>().enabled=false;
         }
         }
@@ -45,7 +48,8 @@ if (Input.touchCount > 0)
             {
 
             animator2.SetTrigger("chopClick");
-                 SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                 if (AppController.isButtonVolume)
+                     SoundPoolInit.activity.Call<int>("playSound", 0, false);
                 GetComponent<Collider2D>().enabled = false;
             }
         }

@@ -106,7 +106,7 @@ public class PlayTests : GameTest
     }
 
     [Fact]
-    public void ClickSoundFollowsButtonSoundsButTheKnifeAlwaysClicks()
+    public void ClickSoundFollowsButtonSoundsForTheKnifeToo()
     {
         AppController.isButtonVolume = false;
         Begin(3);
@@ -114,7 +114,8 @@ public class PlayTests : GameTest
         Assert.Contains("Water: trigger ClickMe", Printed);
         Assert.DoesNotContain("playSound", Printed);
         Scenes.Tap("Knife");
-        Assert.Equal(1, Count("android: currentActivity.playSound(0, False)"));
+        Assert.Contains("Knife: trigger chopClick", Printed);
+        Assert.DoesNotContain("playSound", Printed);
     }
 
     [Fact]

@@ -32,10 +32,7 @@ if (Input.touchCount > 0)
         if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator2)
         {
                  animator2.SetTrigger("chopClick");
-                 if (AppController.isButtonVolume)
-                 {
-                     SoundPoolInit.activity.Call<int>("playSound", 0, false);
-                 }
+                 Utility.SoundPollInitCall();
                  GetComponent<Collider2D>().enabled=false;
         }
         }
@@ -48,8 +45,7 @@ if (Input.touchCount > 0)
             {
 
             animator2.SetTrigger("chopClick");
-                 if (AppController.isButtonVolume)
-                     SoundPoolInit.activity.Call<int>("playSound", 0, false);
+                 Utility.SoundPollInitCall();
                 GetComponent<Collider2D>().enabled = false;
             }
         }

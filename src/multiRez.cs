@@ -3,8 +3,7 @@ using UnityEngine;
 public class multiRez : MonoBehaviour {
 	
 	void Awake () {
-	// -1 is Unity's SleepTimeout.NeverSleep, keeping the screen awake.
-	Screen.sleepTimeout = -1;
+	Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	// Use this for initialization

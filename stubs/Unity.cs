@@ -534,6 +534,11 @@ namespace UnityEngine
         LandscapeLeft
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public static class Screen
     {
         public static int width = 1280;

@@ -23,16 +23,12 @@ public class AnimSequence : MonoBehaviour {
 	 	// tappable; without one, this item's own stays switched off.
 	 	if(EnableNextItem)
 	 	{
-	 		BoxCollider2D bc = new BoxCollider2D();
-	 		bc = EnableNextItem.GetComponent<BoxCollider2D>();
-	 		bc.enabled = true;
+	 		EnableNextItem.GetComponent<BoxCollider2D>().enabled = true;
 	 		
 	 	}
 	 	else
 	 	{
-	 		BoxCollider2D bc1 = new BoxCollider2D();
-	 		bc1 = GetComponent<BoxCollider2D>();
-	 		bc1.enabled = false;
+	 		GetComponent<BoxCollider2D>().enabled = false;
 	 	}
 	 }
 }

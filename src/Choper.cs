@@ -6,11 +6,11 @@ public class Choper : MonoBehaviour
 {
     public GameObject veg;
     public GameObject chop;
-    Animator animator2;
+    Animator animator;
 
     void Awake()
     {
-        animator2 = GetComponent<Animator>();
+        animator = GetComponent<Animator>();
     }
     // Use this for initialization
     void Start()
@@ -29,9 +29,9 @@ if (Input.touchCount > 0)
         // Check for Cut Triggers lik slider click
         Vector3 wp = Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position);
         Vector2 touchPos = new Vector2(wp.x, wp.y);
-        if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator2)
+        if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator)
         {
-                 animator2.SetTrigger("chopClick");
+                 animator.SetTrigger("chopClick");
                  Utility.SoundPollInitCall();
                  GetComponent<Collider2D>().enabled=false;
         }
@@ -41,10 +41,10 @@ if (Input.touchCount > 0)
          if (Input.GetButtonDown("Fire1"))
         {
             Vector2 touchPos = new Vector2(Camera.main.ScreenToWorldPoint(Input.mousePosition).x, Camera.main.ScreenToWorldPoint(Input.mousePosition).y);
-            if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator2)
+            if (this.GetComponent<Collider2D>() == Physics2D.OverlapPoint(touchPos) && animator)
             {
 
-            animator2.SetTrigger("chopClick");
+            animator.SetTrigger("chopClick");
                  Utility.SoundPollInitCall();
                 GetComponent<Collider2D>().enabled = false;
             }

@@ -5,19 +5,19 @@ using GooglePlayGames.BasicApi;
 
 public class ShowLeaderBoard : MonoBehaviour
 {
-    private int temp1; 
-    private string id1 = "LEADERBOARD_ID_PLACEHOLDER";
+    private int bestCoins; 
+    private string leaderboardId = "LEADERBOARD_ID_PLACEHOLDER";
 
     private void OnEnable()
     {
         // Gives 0 when no best score is saved, so 0 gets reported.
-        temp1 = PlayerPrefs.GetInt("BestCoins"); 
+        bestCoins = PlayerPrefs.GetInt("BestCoins"); 
         // Activate makes Play Games the active Social platform, which the casts to
         // PlayGamesPlatform below rely on.
         PlayGamesPlatform.Activate();
         if (Social.localUser.authenticated)
         {
-            Social.ReportScore(temp1, id1, success => { });
+            Social.ReportScore(bestCoins, leaderboardId, success => { });
         }
     }
 
@@ -27,9 +27,9 @@ public class ShowLeaderBoard : MonoBehaviour
 
         if (!Social.localUser.authenticated)
         {
-            Social.localUser.Authenticate((bool success1) =>
+            Social.localUser.Authenticate((bool success) =>
             {
-                if (success1)
+                if (success)
                 {
                     ((PlayGamesPlatform)Social.Active).ShowLeaderboardUI();
                 }

@@ -42,8 +42,7 @@ public class AppController : MonoBehaviour
     public static float getMWidth(float pWidth)
     {
         float percentOfWidth = (pWidth * 100f) / 1280f;
-        float retVal = (percentOfWidth / 100f) * Screen.width;
-        return retVal;
+        return (percentOfWidth / 100f) * Screen.width;
     }
 
     /// <summary>
@@ -52,8 +51,7 @@ public class AppController : MonoBehaviour
     public static float getMHeight(float pHeight)
     {
         float percentOfHeight = (pHeight * 100) / 720f;
-        float retVal = (percentOfHeight / 100f) * Screen.height;
-        return retVal;
+        return (percentOfHeight / 100f) * Screen.height;
     }
 
     /// <summary>
@@ -62,15 +60,13 @@ public class AppController : MonoBehaviour
     public static float getRWidth(float pWidth)
     {
         float percentOfWidth = (pWidth * 100f) / Screen.width;
-        float retVal = (percentOfWidth / 100f) * 1280f;
-        return retVal;
+        return (percentOfWidth / 100f) * 1280f;
     }
 
     public static float getRHeight(float pHeight)
     {
         float percentOfHeight = (pHeight * 100) / Screen.height;
-        float retVal = (percentOfHeight / 100f) * 720f;
-        return retVal;
+        return (percentOfHeight / 100f) * 720f;
     }
 
 }

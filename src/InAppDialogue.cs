@@ -30,11 +30,11 @@ public class InAppDialogue : MonoBehaviour
 
         // The background size is scaled from the 1280x720 layout, then half of it is taken off the
         // screen centre.
-        Rect centerBulb = new Rect(Screen.width / 2 - AppController.getMWidth(newSkin.GetStyle("label").normal.background.width / 2),
+        Rect dialogRect = new Rect(Screen.width / 2 - AppController.getMWidth(newSkin.GetStyle("label").normal.background.width / 2),
             Screen.height / 2 - AppController.getMHeight(newSkin.GetStyle("label").normal.background.height / 2),
             AppController.getMWidth(newSkin.GetStyle("label").normal.background.width), AppController.getMHeight(newSkin.GetStyle("label").normal.background.height));
         // Rects inside the group are relative to its top-left corner.
-        GUI.BeginGroup(centerBulb, string.Empty, newSkin.GetStyle("label"));
+        GUI.BeginGroup(dialogRect, string.Empty, newSkin.GetStyle("label"));
 
         // Font Style set
         newSkin.customStyles[2].fontSize = Mathf.CeilToInt(AppController.getMWidth(35f));

@@ -3,14 +3,14 @@ using UnityEngine;
 public class StoveTrigger : MonoBehaviour {
 	
 	Animator animator;
-	private Animator anim;         // Handle to the Animator component.
+	private Animator itemAnimator;
 	public GameObject item;
 	// Use this for initialization
 	void Awake()
 	{
 
 		 animator = GetComponent<Animator>();
-		 anim = item.GetComponent<Animator>();
+		 itemAnimator = item.GetComponent<Animator>();
 	}
 	void Start () {
 		
@@ -42,7 +42,7 @@ public class StoveTrigger : MonoBehaviour {
 	 }
 	 void ActiveItem()
 	 {
-	 	anim.SetTrigger("Drop");
+	 	itemAnimator.SetTrigger("Drop");
 	 }
 	 void SoundPlay()
 	 {
